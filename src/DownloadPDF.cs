@@ -65,11 +65,9 @@ namespace EDIConnect_Configurations
             _EBPDocFile = ebpDocFile;
             _SDKUsername = sdkUsername;
             _SDKToken = sdkToken; 
-            // InitializeComponent must run first because LoadConfig writes to textBox8 and
-            // checkBox4. The handler is attached after LoadConfig, so setting Checked there does
-            // not fire it. DownloadPDF_Load then syncs textBox8.Enabled.
+            // LoadConfig runs last in DownloadPDF_Load, so that its error stays in the status.
+            // Setting Checked there fires this handler, which syncs textBox8.Enabled.
             InitializeDocumentTypes();
-            LoadConfig();
             checkBox4.CheckedChanged += checkBox4_CheckedChanged;
         }
 
@@ -146,14 +144,16 @@ namespace EDIConnect_Configurations
         private void DownloadPDF_Load(object sender, EventArgs e)
         {
             comboBox1.Items.AddRange(new object[] { "SaleDocument", "PurchaseDocument" });
-            comboBox1.SelectedIndex = 0;
             comboBox2.Enabled = false;
             comboBox2.Items.Clear();
             button2.Enabled = false;
             comboBox3.Enabled = false;
             comboBox3.Items.Clear();
+            // Selected after the resets above, so the handler's sale labels stay offered.
+            comboBox1.SelectedIndex = 0;
             textBox8.Enabled = checkBox4.Checked;
             UpdateStatus("Ready. Select document type.", Color.Black);
+            LoadConfig();
         }
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
@@ -528,8 +528,7 @@ namespace EDIConnect_Configurations
 
         /// <summary>
         /// DoEvents lets the label repaint during work. It also processes pending input, so other
-        /// event handlers can run before this call returns. It is also reached from the constructor
-        /// through LoadConfig, before the form is shown.
+        /// event handlers can run before this call returns.
         /// </summary>
         private void UpdateStatus(string message, Color color)
         {
@@ -878,6 +877,7 @@ namespace EDIConnect_Configurations
             comboBox3.Name = "comboBox3";
             comboBox3.Size = new Size(401, 28);
             comboBox3.TabIndex = 60;
+            comboBox3.SelectedIndexChanged += comboBox3_SelectedIndexChanged;
             // 
             // label12
             // 
