@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using EDIConnect_Configurations;
 using Xunit;
 
 // The forms share the program's folder and one display, so the tests run one at a time.
