@@ -8,10 +8,9 @@ if ! command -v mono >/dev/null || ! command -v Xvfb >/dev/null || ! command -v 
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete xvfb postgresql
 fi
-if ! pgrep -x Xvfb >/dev/null; then
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-    sleep 1
-fi
+# A second Xvfb on a display that is already served exits at once.
+Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+sleep 1
 read -r version cluster _ < <(pg_lsclusters -h | head -n 1)
 pg_isready -q || pg_ctlcluster "$version" "$cluster" start
 until pg_isready -q; do sleep 1; done
