@@ -8,6 +8,7 @@ using Microsoft.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace EDIConnect_Configurations
 {
@@ -473,16 +474,17 @@ namespace EDIConnect_Configurations
         /// Prepares a value for use inside double quotes on one line of a .bat file. A newline
         /// would end the command early, so CR/LF become spaces. The pair "\r\n" is replaced first
         /// so it becomes one space, not two. A bare % would start variable expansion in cmd, so it
-        /// is doubled, and quotes are doubled too. Example: 50% "A" becomes 50%% ""A"".
+        /// is doubled, and quotes are doubled too. Backslashes before a quote or at the end are
+        /// doubled, so they do not escape the quote. Example: 50% "A" C:\ becomes 50%% ""A"" C:\\.
         /// </summary>
         private static string EscapeBatchArgument(string value)
         {
-            return value
+            return Regex.Replace(value
                 .Replace("\r\n", " ")
                 .Replace('\r', ' ')
                 .Replace('\n', ' ')
                 .Replace("%", "%%")
-                .Replace("\"", "\"\"");
+                .Replace("\"", "\"\""), @"\\+(?=""|\z)", "$0$0");
         }
 
         /// <summary>

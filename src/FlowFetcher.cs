@@ -2,15 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace EDIConnect_Configurations
 {
     public partial class FlowFetcher : Form
     {
-        // ✅ Helper — escapes % as %% for batch files
+        // ✅ Helper — escapes % as %% and " as "" for batch files, and doubles the backslashes
+        // before a quote or at the end, so that the closing quote still ends the argument
         private static string BatArg(string value) =>
-            (value ?? "").Replace("%", "%%");
+            Regex.Replace((value ?? "").Replace("%", "%%").Replace("\"", "\"\""), @"\\+(?=""|\z)", "$0$0");
 
         private readonly string _syncPath;
         private readonly string _ClientName;

@@ -20,7 +20,7 @@ namespace EDIConnect_Configurations.Tests
             { "Demande de prix", "Commande d'achat", "Bon de réception", "Bon de retour d'achat", "Facture d'achat", "Avoir d'achat", "Facture d'acompte d'achat", "Avoir d'acompte d'achat" };
 
         private static Ui Open(string connectionString = Database) =>
-            new Ui("DownloadPDF", connectionString, "/opt/ebp", "Company.ebp", "sdk", "");
+            new Ui("DownloadPDF", connectionString, @"C:\EBP\", "Company.ebp", "sdk", "");
 
         private static string[] Items(Ui ui, string comboBox) =>
             ui.Get<ComboBox>(comboBox).Items.Cast<object>().Select(i => i.ToString()).ToArray();
@@ -151,14 +151,14 @@ namespace EDIConnect_Configurations.Tests
             Assert.Equal("Autopilot successfully created for SaleInvoice with prefix AC", ui.Status);
             Assert.True(File.Exists(copy));
             Assert.True(Directory.Exists(folder));
-            Assert.Equal($"\r\n@echo off\r\n\"{copy}\" \"/opt/ebp\" \"Company.ebp\" \"sdk\" \"0\" \"SaleInvoice\" \"{folder}\" 0 \"AC\" \"nom='t' and x=\"\"5%%\"\" or y=1\" \"SaleDocument\" 1 \"\" 1\r\n",
+            Assert.Equal($"\r\n@echo off\r\n\"{copy}\" \"C:\\EBP\\\\\" \"Company.ebp\" \"sdk\" \"0\" \"SaleInvoice\" \"{folder}\" 0 \"AC\" \"nom='t' and x=\"\"5%%\"\" or y=1\" \"SaleDocument\" 1 \"\" 1\r\n",
                 File.ReadAllText(script));
 
             ui.Get<TextBox>("textBox2").Text = " ";
             ui.Get<CheckBox>("checkBox4").Checked = false;
             ui.Get<CheckBox>("checkBox1").Checked = false;
             ui.Click("button1");
-            Assert.Equal($"\r\n@echo off\r\n\"{copy}\" \"/opt/ebp\" \"Company.ebp\" \"sdk\" \"0\" \"SaleInvoice\" \"{folder}\" 0 \"AC\" \"0\" \"SaleDocument\" 0 \"0\" 0\r\n",
+            Assert.Equal($"\r\n@echo off\r\n\"{copy}\" \"C:\\EBP\\\\\" \"Company.ebp\" \"sdk\" \"0\" \"SaleInvoice\" \"{folder}\" 0 \"AC\" \"0\" \"SaleDocument\" 0 \"0\" 0\r\n",
                 File.ReadAllText(script));
         }
 

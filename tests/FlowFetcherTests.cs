@@ -68,11 +68,11 @@ namespace EDIConnect_Configurations.Tests
             using (var ui = Open())
             {
                 ui.Get<RadioButton>("rbFileServer").Checked = true;
-                ui.Get<TextBox>("textBox1").Text = "path";
-                ui.Get<TextBox>("textBox2").Text = "token";
+                ui.Get<TextBox>("textBox1").Text = @"D:\tunnel\";
+                ui.Get<TextBox>("textBox2").Text = "to\"ken";
                 ui.Get<ComboBox>("comboBox1").Text = "typed";
                 Generate(ui);
-                Assert.Equal($"@echo off\r\n\"{FetcherPath}\" \"path\" \"token\" \"Client%%A\" \"0\" 0 \"C:\\sync\"\r\npause",
+                Assert.Equal($"@echo off\r\n\"{FetcherPath}\" \"D:\\tunnel\\\\\" \"to\"\"ken\" \"Client%%A\" \"0\" 0 \"C:\\sync\"\r\npause",
                     File.ReadAllText(BatPath));
             }
         }
