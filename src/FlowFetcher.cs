@@ -9,7 +9,7 @@ namespace EDIConnect_Configurations
 {
     public partial class FlowFetcher : Form
     {
-        // ✅ Helper — escapes % as %% and " as "" for batch files, and doubles the backslashes
+        // Escapes % as %% and " as "" for batch files, and doubles the backslashes
         // before a quote or at the end, so that the closing quote still ends the argument
         private static string BatArg(string value) =>
             Regex.Replace((value ?? "").Replace("%", "%%").Replace("\"", "\"\""), @"\\+(?=""|\z)", "$0$0");
