@@ -381,7 +381,7 @@ namespace EDIConnect_Configurations
                 string SDKUsername = string.IsNullOrWhiteSpace(_SDKUsername) ? "0" : _SDKUsername;
                 string SDKToken = string.IsNullOrWhiteSpace(_SDKToken) ? "0" : _SDKToken;
                 string appBaseDir = AppDomain.CurrentDomain.BaseDirectory;
-                // This folder is where the downloader writes PDFs (PathFolder). The
+                // This folder is where the downloader writes PDFs. The
                 // autopilot/downloads/<prefix> folder below holds only the .bat script.
                 string downloadDirectory = Path.Combine(appBaseDir, "documents", "downloads");
 
@@ -390,7 +390,6 @@ namespace EDIConnect_Configurations
                     Directory.CreateDirectory(downloadDirectory);
                 }
 
-                string PathFolder = downloadDirectory;
                 // The downloader always receives 0 for the record limit from this form.
                 string maxrecord = "0";
                 string sqlFilter = GetSQLFilter();
@@ -403,22 +402,21 @@ namespace EDIConnect_Configurations
 
                 string autopilotBaseDir = Path.Combine(appBaseDir, "autopilot");
                 string downloadsBaseDir = Path.Combine(autopilotBaseDir, "downloads");
-                string prefixFolderName = prefix;
                 // The prefix is used as a folder name and inside an exe file name. Invalid
                 // file-name characters, "." or ".." would point outside autopilot/downloads or at
                 // a bad path, so they stop generation here.
-                if (prefixFolderName.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || prefixFolderName == "." || prefixFolderName == "..")
+                if (prefix.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || prefix == "." || prefix == "..")
                 {
                     label5.Text = "Error: Invalid document prefix.";
                     label5.ForeColor = Color.Red;
                     return;
                 }
-                string downloadsPrefixDir = Path.Combine(downloadsBaseDir, prefixFolderName);
+                string downloadsPrefixDir = Path.Combine(downloadsBaseDir, prefix);
 
                 string sourceExe = Path.Combine(appBaseDir, "EDIConnect_DownloadDocumentsPDF.exe");
 
-                string prefixSpecificExe = Path.Combine(appBaseDir, $"EDIConnect_DownloadDocumentsPDF_{prefixFolderName}.exe");
-                string scriptPath = Path.Combine(downloadsPrefixDir, $"AutoDownload_{prefixFolderName}.bat");
+                string prefixSpecificExe = Path.Combine(appBaseDir, $"EDIConnect_DownloadDocumentsPDF_{prefix}.exe");
+                string scriptPath = Path.Combine(downloadsPrefixDir, $"AutoDownload_{prefix}.bat");
 
                 if (!File.Exists(sourceExe))
                 {
@@ -446,7 +444,7 @@ namespace EDIConnect_Configurations
                 // numeric flags (maxrecord, exportType, editField) are written unquoted, and every
                 // text value goes through EscapeBatchArgument. Unused values arrive as "0" rather
                 // than as a missing argument.
-                string scriptContent = $"\r\n@echo off\r\n\"{EscapeBatchArgument(prefixSpecificExe)}\" \"{EscapeBatchArgument(EBPInstallPath)}\" \"{EscapeBatchArgument(EBPDocFile)}\" \"{EscapeBatchArgument(SDKUsername)}\" \"{EscapeBatchArgument(SDKToken)}\" \"{EscapeBatchArgument(documentType)}\" \"{EscapeBatchArgument(PathFolder)}\" {maxrecord} \"{EscapeBatchArgument(prefix)}\" \"{EscapeBatchArgument(sqlFilter)}\" \"{EscapeBatchArgument(tableName)}\" {exportType} \"{EscapeBatchArgument(webhook)}\" {editField}\r\n";
+                string scriptContent = $"\r\n@echo off\r\n\"{EscapeBatchArgument(prefixSpecificExe)}\" \"{EscapeBatchArgument(EBPInstallPath)}\" \"{EscapeBatchArgument(EBPDocFile)}\" \"{EscapeBatchArgument(SDKUsername)}\" \"{EscapeBatchArgument(SDKToken)}\" \"{EscapeBatchArgument(documentType)}\" \"{EscapeBatchArgument(downloadDirectory)}\" {maxrecord} \"{EscapeBatchArgument(prefix)}\" \"{EscapeBatchArgument(sqlFilter)}\" \"{EscapeBatchArgument(tableName)}\" {exportType} \"{EscapeBatchArgument(webhook)}\" {editField}\r\n";
                 File.WriteAllText(scriptPath, scriptContent);
 
                 label5.Text = $"Autopilot successfully created for {documentType} with prefix {prefix}";
